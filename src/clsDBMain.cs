@@ -5,6 +5,8 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Text;
 
+namespace RallaDor
+{
 /// <summary>
 /// clsDBMain
 /// Database Functions using Odbc/OleDb Provider
@@ -895,4 +897,5 @@ public class clsDBMain
     {
         get { return _cnMain; }
     }
+}
 }

@@ -1,4 +1,3 @@
-using Oracle.ManagedDataAccess.Client;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 
 using SavMobApiSvc;
 
-using DrawingTest;
 using DeCrypt;
 using SavLicLib;
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Resources;
-using ConsoleApp1;
 
 namespace RallaDor
 {
