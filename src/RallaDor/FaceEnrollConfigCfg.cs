@@ -133,7 +133,6 @@ namespace RallaDor
             try
             {
                 string FileWthPath = GetJsonFileWithPath();
-                CreateSettingJsonFile();
                 if(File.Exists(FileWthPath))
                 {
                     File.Delete(FileWthPath);
