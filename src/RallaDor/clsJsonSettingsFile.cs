@@ -20,9 +20,10 @@ namespace RallaDor
             sFileName = fileName;
             try
             {
-                if (File.Exists(GetJsonFileWithPath()))
+                string FileWthPath = GetJsonFileWithPath();
+                if (File.Exists(FileWthPath))
                 {
-                    JsonConvert.PopulateObject(File.ReadAllText(GetJsonFileWithPath(), Encoding.UTF8), this);
+                    JsonConvert.PopulateObject(File.ReadAllText(FileWthPath, Encoding.UTF8), this);
                 }
                 else
                 {
