@@ -44,7 +44,7 @@ public class VbU
         int iRetVal = 0;
         try
         {
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(sChr);
+            byte[] bytes = System.Text.Encoding.GetEncoding(28591).GetBytes(sChr);
             byte iValue = bytes[0];
             iRetVal = iValue;
         }
@@ -310,7 +310,7 @@ public class VbU
         string sErrLoc = "";
         try
         {
-            return System.Text.Encoding.ASCII.GetBytes(inputStr);
+            return System.Text.Encoding.GetEncoding(28591).GetBytes(inputStr);
         }
         catch (Exception ex)
         {

@@ -4,10 +4,16 @@ using System.Text;
 
 internal class clsEndn : IDisposable
 {
+    // The last call's error text; empty when it succeeded.
+    private string sErrLoc = "";
+    public string LastError
+    {
+        get { return sErrLoc; }
+    }
     public string AES_Encrypt2HexStr(string input, string pass)
     {
         string retval = "";
-        string sErrLoc = "";
+        sErrLoc = "";
         try
         {
             retval = VbU.ByteArrayToHexString(AES_Encrypt2(input, pass));
@@ -22,7 +28,7 @@ internal class clsEndn : IDisposable
     public string AES_Decrypt2AscStr(string hexinput, string pass)
     {
         string retval = "";
-        string sErrLoc = "";
+        sErrLoc = "";
         try
         {
             retval = VbU.ByteArrayToString(AES_Decrypt2(VbU.HexStringToByteArray(hexinput), pass));
@@ -36,7 +42,7 @@ internal class clsEndn : IDisposable
     }
     public byte[] AES_Encrypt2(string input, string pass)
     {
-        string sErrLoc = "";
+        sErrLoc = "";
         byte[] retval = null;
         try
         {
@@ -73,7 +79,7 @@ internal class clsEndn : IDisposable
     }
     public byte[] AES_Decrypt2(byte[] input, string pass)
     {
-        string sErrLoc = "";
+        sErrLoc = "";
         byte[] retval = null;
         try
         {

@@ -71,7 +71,7 @@ namespace RallaDor
             try
             {
 
-                bByt = Encoding.ASCII.GetBytes(sChr);
+                bByt = Encoding.GetEncoding(28591).GetBytes(sChr);
                 baByte = bByt[0];
                 iRetval = baByte;
 
@@ -462,7 +462,7 @@ namespace RallaDor
             Byte[] bRetary = new Byte[1];
             try
             {
-                return ASCIIEncoding.ASCII.GetBytes(inputStr);
+                return Encoding.GetEncoding(28591).GetBytes(inputStr);
 
             }
             catch (Exception ex)
