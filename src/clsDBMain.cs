@@ -150,6 +150,10 @@ public class clsDBMain
                 _cnMain.Close();
                 _cnMain.Dispose();
             }
+            else if (_cnMain != null)
+            {
+                _cnMain.Dispose();
+            }
         }
         catch (Exception Ex)
         {
@@ -178,10 +182,15 @@ public class clsDBMain
                     DbConnectOra();
                 }
             }
+            else
+            {
+                _sLastErr = "Invalid Database Specification.";
+            }
         }
         catch (Exception Ex)
         {
             sErrLoc = Ex.Message.ToString();
+            _sLastErr = sErrLoc;
         }
     }
 
@@ -365,6 +374,7 @@ public class clsDBMain
     {
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -407,15 +417,17 @@ public class clsDBMain
         {
             if (IsDbConnected() == true)
             {
-                OleDbConnection conn = new OleDbConnection(connstring());
+                IDbConnection conn = NewConnectionLikeMain();
                 
                 try
                 {
                     conn.Open();
-                    byte[] blob = System.Text.Encoding.UTF8.GetBytes(VbU.HexToAscii(simg));
-                    OleDbCommand cmd = new OleDbCommand("ContMobPhotoSave", conn);
-                    cmd.Parameters.AddWithValue("@sCardNo", OleDbType.VarChar).Value = spaycode;
-                    cmd.Parameters.AddWithValue("@pPhotograph", OleDbType.Binary).Value = blob;
+                    byte[] blob = VbU.HexStringToByteArray(simg);
+                    IDbCommand cmd = conn.CreateCommand();
+                    // ODBC calls a procedure through its call escape; OLE DB takes the name.
+                    cmd.CommandText = (conn is OdbcConnection) ? "{call ContMobPhotoSave(?,?)}" : "ContMobPhotoSave";
+                    AddParameter(cmd, "@sCardNo", spaycode);
+                    AddParameter(cmd, "@pPhotograph", blob);
                     cmd.CommandType = System.Data.CommandType.StoredProcedure;
                     var loginresult = cmd.ExecuteNonQuery();
                     cmd.Dispose();
@@ -446,7 +458,7 @@ public class clsDBMain
         {
             if (IsDbConnected() == true)
             {
-                OleDbConnection conn = new OleDbConnection(connstring());
+                IDbConnection conn = NewConnectionLikeMain();
 
                 try
                 {
@@ -454,12 +466,13 @@ public class clsDBMain
                     string sSqlIns = "insert into TBLFACEDATA_AUDITIMG(IMGKEY,PHOTOHEXYN,MASTPHOTOHEXYN,IMP_DATE)";
                     sSqlIns += " values(?,?,?,?)";
                     string blob = Newtonsoft.Json.JsonConvert.SerializeObject(simg);
-                    OleDbCommand cmd = new OleDbCommand(sSqlIns, conn);
-                    cmd.Parameters.AddWithValue("", spaycode);
-                    cmd.Parameters.AddWithValue("", "Y");
-                    cmd.Parameters.AddWithValue("", "N");
-                    cmd.Parameters.AddWithValue("", "SYSDATE");
-                    cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                    IDbCommand cmd = conn.CreateCommand();
+                    cmd.CommandText = sSqlIns;
+                    AddParameter(cmd, "", spaycode);
+                    AddParameter(cmd, "", "Y");
+                    AddParameter(cmd, "", "N");
+                    AddParameter(cmd, "", DateTime.Now);
+                    cmd.CommandType = System.Data.CommandType.Text;
                     cmd.ExecuteNonQuery();
                     cmd.Dispose();
                 }
@@ -484,6 +497,26 @@ public class clsDBMain
         }
     }
 
+
+    /// <summary>
+    /// A new connection of the kind this instance uses: OLE DB or ODBC.
+    /// </summary>
+    private IDbConnection NewConnectionLikeMain()
+    {
+        if (oDsnInfo.UseOledbConection == true)
+        {
+            return new OleDbConnection(connstring());
+        }
+        return new OdbcConnection("Dsn=" + oDsnInfo.DSN + ";uid=" + oDsnInfo.UID + ";pwd=" + oDsnInfo.PWD);
+    }
+
+    private static void AddParameter(IDbCommand cmd, string sName, object oValue)
+    {
+        IDbDataParameter param = cmd.CreateParameter();
+        param.ParameterName = sName;
+        param.Value = oValue;
+        cmd.Parameters.Add(param);
+    }
 
     public bool TestDbConnection()
     {
@@ -543,6 +576,7 @@ public class clsDBMain
         bool bFlg = false;
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -603,6 +637,7 @@ public class clsDBMain
         int iRetVal = 0;
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -647,6 +682,7 @@ public class clsDBMain
         int iRetVal = 0;
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -658,7 +694,7 @@ public class clsDBMain
                     try
                     {
                         clsLogs.Write2Debuglog(sSql);
-                        iRetVal = (int)cmd.ExecuteScalar();
+                        iRetVal = Convert.ToInt32(cmd.ExecuteScalar());
                     }
                     catch (Exception ex1)
                     {
@@ -690,6 +726,7 @@ public class clsDBMain
         string iRetVal = "";
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -733,6 +770,7 @@ public class clsDBMain
         System.Data.DataTable iRetVal = new System.Data.DataTable();
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -781,6 +819,7 @@ public class clsDBMain
         System.Data.DataTable dt = new System.Data.DataTable();
         if (sSql.Trim().Length > 0)
         {
+            _sLastErr = "";
             if (IsDbConnected() == true)
             {
                 try
@@ -788,10 +827,8 @@ public class clsDBMain
                     IDbCommand cmd = _cnMain.CreateCommand();
                     cmd.CommandType = System.Data.CommandType.StoredProcedure;
                     cmd.CommandText = sSql;
-                    var fparam = new OleDbParameter("@plantcode", plantcode);
-                    cmd.Parameters.Add(fparam);
-                    var tparam = new OleDbParameter("@companycode", unitcode);
-                    cmd.Parameters.Add(tparam);
+                    AddParameter(cmd, "@plantcode", plantcode);
+                    AddParameter(cmd, "@companycode", unitcode);
                     try
                     {
                         System.Data.IDataReader reader = cmd.ExecuteReader();

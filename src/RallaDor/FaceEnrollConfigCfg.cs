@@ -74,9 +74,10 @@ namespace RallaDor
                 if (!File.Exists(FileWthPath))
                 {
                     // The file stores these two fields Base64-encoded, and PostRead reverses the
-                    // encoding after loading.
+                    // encoding after loading and after serializing, so the values in memory stay plain.
                     PreSave();
                     string JsonString = JsonConvert.SerializeObject(feconfigJsn, Newtonsoft.Json.Formatting.Indented);
+                    PostRead();
                     File.WriteAllText(FileWthPath, JsonString, Encoding.UTF8);
                 }
             }
@@ -141,6 +142,7 @@ namespace RallaDor
                 {
                     PreSave();
                     string JsonString = JsonConvert.SerializeObject(feconfigJsn, Newtonsoft.Json.Formatting.Indented);
+                    PostRead();
                     File.WriteAllText(FileWthPath, JsonString, Encoding.UTF8);
                 }
             }

@@ -122,7 +122,9 @@ namespace RallaDor
                         {
                             ms.Position = 0;
                             Bitmap img = (Bitmap)Bitmap.FromStream(ms);
-                            Image img2 = img;
+                            Image img2 = new Bitmap(img);
+                            img.Dispose();
+                            PictureBoxPhoto.Image?.Dispose();
                             PictureBoxPhoto.Image = img2;
                         }                        
                     }
@@ -137,7 +139,9 @@ namespace RallaDor
                             {
                                 ms.Position = 0;
                                 Bitmap img = (Bitmap)Bitmap.FromStream(ms);
-                                Image img2 = img;
+                                Image img2 = new Bitmap(img);
+                                img.Dispose();
+                                PictureBoxFaceImage.Image?.Dispose();
                                 PictureBoxFaceImage.Image = img2;
                             }
                         }
@@ -152,7 +156,9 @@ namespace RallaDor
                             {
                                 ms.Position = 0;
                                 Bitmap img = (Bitmap)Bitmap.FromStream(ms);
-                                Image img2 = img;
+                                Image img2 = new Bitmap(img);
+                                img.Dispose();
+                                PictureBoxThumbnail.Image?.Dispose();
                                 PictureBoxThumbnail.Image = img2;
                             }
                         }
@@ -308,7 +314,8 @@ namespace RallaDor
                 {
                     ms.Position = 0;
                     Bitmap img = (Bitmap)Bitmap.FromStream(ms);
-                    Image img2 = img;
+                    Image img2 = new Bitmap(img);
+                    img.Dispose();
                     pictureBoxQrCode.Image = img2;
                 }
                 string filename = @"Qrcodetest.png";

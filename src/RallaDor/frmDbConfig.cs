@@ -111,10 +111,11 @@ namespace RallaDor
                 return;
             }
 
-            // All three values are trimmed before saving, including the password.
+            // The DSN and the user are trimmed before saving; the password is saved as typed, as
+            // the connection test uses it.
             oDbConfig.DSN = (txtDSN.Text.Trim());
             oDbConfig.UID = (txtUser.Text.Trim());
-            oDbConfig.PWD = (txtPassword.Text.Trim());
+            oDbConfig.PWD = (txtPassword.Text);
             // DBTYPE is saved as "O" for Oracle and "S" for SQL Server.
             if (rdoOracle.Checked)
             {
@@ -152,8 +153,7 @@ namespace RallaDor
             string Sconnectmsg = "";
             string Sconnectok = "";
             // Tests the values currently on screen, not the saved ones, so a connection can be
-            // checked before saving. OLE DB is always switched on for the test, whatever the
-            // loaded setting.
+            // checked before saving, over OLE DB or ODBC as the loaded setting says.
             clsDsnInfo DSNinfo = new clsDsnInfo();
             try
             {
@@ -165,7 +165,7 @@ namespace RallaDor
                 DSNinfo.DSN = (txtDSN.Text.Trim());
                 DSNinfo.UID = (txtUser.Text.Trim());
                 DSNinfo.PWD = (txtPassword.Text);
-                DSNinfo.UseOledbConection = (true);
+                DSNinfo.UseOledbConection = (oDbConfig.UseOledbConection);
                 if (DSNinfo.IsDSNinfoOK())
                 {
                     RallaDor.clsDBMain DBMain = new RallaDor.clsDBMain(DSNinfo);

@@ -48,6 +48,8 @@ namespace RallaDor.Tests
             jsn.AermSvc.AermFaceEnrollImageCheckMethod = "CheckImage";
             config.SetFaceEnrollConfigJsn(jsn);
             config.UpdateJsonFile();
+            // A second save of the same values writes the same file.
+            config.UpdateJsonFile();
             Assert.Equal("", config.LastErr);
 
             string file = File.ReadAllText(config.GetJsonFileWithPath());
