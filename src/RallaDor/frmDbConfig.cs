@@ -6,8 +6,8 @@ namespace RallaDor
     public partial class frmDbConfig : Form
     {
         /// <summary>
-        /// This is set in the Load handler. The double-click and Save handlers read it and rely on
-        /// that load having succeeded.
+        /// This is set in the Load handler. The double-click, Save and Test handlers read it and
+        /// rely on that load having succeeded.
         /// </summary>
         clsConfigDb oDbConfig;
 
