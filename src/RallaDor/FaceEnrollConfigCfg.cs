@@ -74,7 +74,8 @@ namespace RallaDor
                 if (!File.Exists(FileWthPath))
                 {
                     // The file stores these two fields Base64-encoded, and PostRead reverses the
-                    // encoding after loading and after serializing, so the values in memory stay plain.
+                    // encoding after loading and after serializing, so the values in memory stay
+                    // plain.
                     PreSave();
                     string JsonString = JsonConvert.SerializeObject(feconfigJsn, Newtonsoft.Json.Formatting.Indented);
                     PostRead();
