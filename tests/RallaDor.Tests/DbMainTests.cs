@@ -19,7 +19,7 @@ namespace RallaDor.Tests
         [Fact]
         public void OdbcCommandsRunWithTheirParametersAndResults()
         {
-            using (OdbcConnection cn = new OdbcConnection("Dsn=" + TestDb.Dsn + ";uid=" + TestDb.Uid + ";pwd=" + TestDb.Pwd))
+            using (OdbcConnection cn = new OdbcConnection(TestDb.OdbcConnectionString))
             using (OdbcCommand cmd = new OdbcCommand(Schema, cn))
             {
                 cn.Open();

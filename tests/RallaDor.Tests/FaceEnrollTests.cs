@@ -69,7 +69,7 @@ namespace RallaDor.Tests
         {
             string reqid = Guid.NewGuid().ToString();
             byte[] photo = PngBytes(Color.Red, 40), face = PngBytes(Color.Green, 30), thumbnail = PngBytes(Color.Blue, 10);
-            using (OdbcConnection cn = new OdbcConnection("Dsn=" + TestDb.Dsn + ";uid=" + TestDb.Uid + ";pwd=" + TestDb.Pwd))
+            using (OdbcConnection cn = new OdbcConnection(TestDb.OdbcConnectionString))
             using (OdbcCommand cmd = new OdbcCommand("insert into tblFaceEnrollRequestimg (reqid, imgface, imgthumbnail, imgphoto, imgfacedataflag) values (?, ?, ?, ?, 'Y')", cn))
             {
                 cmd.Parameters.Add("reqid", OdbcType.VarChar).Value = reqid;

@@ -33,6 +33,7 @@ namespace RallaDor.Tests
         public const string Dsn = "RallaDorPg";
         public const string Uid = "ralladb";
         public const string Pwd = "ralladb";
+        public const string OdbcConnectionString = "Dsn=" + Dsn + ";uid=" + Uid + ";pwd=" + Pwd;
 
         public static void SaveSettings(string pwd = Pwd)
         {
