@@ -7,7 +7,7 @@ namespace RallaDor
 {
     public partial class FrmFaceImageView : Form
     {
-        private void TEST2()
+        private void TestDecryptHex()
         {
             string vsErmsg2 = "";
 

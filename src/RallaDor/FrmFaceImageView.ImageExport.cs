@@ -18,7 +18,7 @@ namespace RallaDor
     /// </summary>
     public partial class FrmFaceImageView : Form
     {
-        private void TEST1()
+        private void TestExportImages()
         {
             string reqid = "37e4ee30-2fb2-4e87-aeba-ab920060ffe3";
             bool imagesFound = false;
@@ -79,7 +79,7 @@ namespace RallaDor
                         {
                             fileName = @"d:\del\Image.jpg";
                         }
-                        string tfile, tin, filenameLocal;
+                        string tfile, baseName, filenameLocal;
                         string filenamePhoto = "";
                         string filenameFace = "";
                         string filenameThumb = "";
@@ -88,14 +88,14 @@ namespace RallaDor
                         // The name must contain a dot, or IndexOf returns -1 and Substring throws.
                         // The base is cut at the first dot, so "a.b.jpg" with tag "A1" gives
                         // "a_A1_Main.b.jpg".
-                        tin = tfile.Substring(0, tfile.IndexOf("."));
+                        baseName = tfile.Substring(0, tfile.IndexOf("."));
                         // "Image.jpg" with tag "A1" gives "Image_A1_Main.jpg". An empty tag gives
                         // "Image__Main.jpg".
-                        filenameLocal = tin + "_" + TxtImageTag.Text.Trim() + "_Main" + tfile.Substring(tfile.IndexOf("."));
+                        filenameLocal = baseName + "_" + TxtImageTag.Text.Trim() + "_Main" + tfile.Substring(tfile.IndexOf("."));
                         filenamePhoto = fileName.Replace(tfile, filenameLocal);
-                        filenameLocal = tin + "_" + TxtImageTag.Text.Trim() + "_Face" + tfile.Substring(tfile.IndexOf("."));
+                        filenameLocal = baseName + "_" + TxtImageTag.Text.Trim() + "_Face" + tfile.Substring(tfile.IndexOf("."));
                         filenameFace = fileName.Replace(tfile, filenameLocal);
-                        filenameLocal = tin + "_" + TxtImageTag.Text.Trim() + "_Tnail" + tfile.Substring(tfile.IndexOf("."));
+                        filenameLocal = baseName + "_" + TxtImageTag.Text.Trim() + "_Tnail" + tfile.Substring(tfile.IndexOf("."));
                         filenameThumb = fileName.Replace(tfile, filenameLocal);
                         // Any earlier file with the same name is replaced.
                         if (System.IO.File.Exists(filenamePhoto))

@@ -110,9 +110,9 @@ namespace RallaDor
 
                     // Every stored blob carries a header that must be removed first, because the
                     // picture boxes and files need the bare image bytes.
-                    Byte[] imgFaceBytesRv = (Byte[])ClsFaceEnrollUtils.GetByteAryWithExcludingHeaderV01(faceimgBytes);
-                    Byte[] thumbnailBytesRv = (Byte[])ClsFaceEnrollUtils.GetByteAryWithExcludingHeaderV01(thumbnailBytes);
-                    Byte[] photoBytesRv = (Byte[])ClsFaceEnrollUtils.GetByteAryWithExcludingHeaderV01(photoBytes);
+                    Byte[] imgFaceBytesRv = ClsFaceEnrollUtils.GetByteAryWithExcludingHeaderV01(faceimgBytes);
+                    Byte[] thumbnailBytesRv = ClsFaceEnrollUtils.GetByteAryWithExcludingHeaderV01(thumbnailBytes);
+                    Byte[] photoBytesRv = ClsFaceEnrollUtils.GetByteAryWithExcludingHeaderV01(photoBytes);
 
                     // A stripped array of two bytes or fewer counts as "no image", so that picture
                     // box keeps whatever it showed before. The save step below uses the same rule.
@@ -129,38 +129,28 @@ namespace RallaDor
                         }                        
                     }
 
-                    bool showOnlyIfChr50;
-                    showOnlyIfChr50 = true;
-                    if (showOnlyIfChr50)
+                    if (imgFaceBytesRv.Length > 2)
                     {
-                        if (imgFaceBytesRv.Length > 2)
+                        using (var ms = new MemoryStream(imgFaceBytesRv))
                         {
-                            using (var ms = new MemoryStream(imgFaceBytesRv))
-                            {
-                                ms.Position = 0;
-                                Bitmap img = (Bitmap)Bitmap.FromStream(ms);
-                                Image img2 = new Bitmap(img);
-                                img.Dispose();
-                                PictureBoxFaceImage.Image?.Dispose();
-                                PictureBoxFaceImage.Image = img2;
-                            }
+                            ms.Position = 0;
+                            Bitmap img = (Bitmap)Bitmap.FromStream(ms);
+                            Image img2 = new Bitmap(img);
+                            img.Dispose();
+                            PictureBoxFaceImage.Image?.Dispose();
+                            PictureBoxFaceImage.Image = img2;
                         }
                     }
-                    bool showThumbnail;
-                    showThumbnail = true;
-                    if(showThumbnail)
+                    if (thumbnailBytesRv.Length > 2)
                     {
-                        if (thumbnailBytesRv.Length > 2)
+                        using (var ms = new MemoryStream(thumbnailBytesRv))
                         {
-                            using (var ms = new MemoryStream(thumbnailBytesRv))
-                            {
-                                ms.Position = 0;
-                                Bitmap img = (Bitmap)Bitmap.FromStream(ms);
-                                Image img2 = new Bitmap(img);
-                                img.Dispose();
-                                PictureBoxThumbnail.Image?.Dispose();
-                                PictureBoxThumbnail.Image = img2;
-                            }
+                            ms.Position = 0;
+                            Bitmap img = (Bitmap)Bitmap.FromStream(ms);
+                            Image img2 = new Bitmap(img);
+                            img.Dispose();
+                            PictureBoxThumbnail.Image?.Dispose();
+                            PictureBoxThumbnail.Image = img2;
                         }
                     }
 
@@ -175,11 +165,11 @@ namespace RallaDor
                             // folder must exist or the write fails and the error is logged.
                             if (string.IsNullOrEmpty(sSaveAs)) { sSaveAs = @"d:\del\Image.jpg"; }
                             string sSaveAsPhoto;
-                            string sSaveAsFface;
+                            string sSaveAsFace;
                             string sSaveAsTnail;
-                            string OLD_sSaveAsPhoto = @"";
-                            string OLD_sSaveAsThumbnail = "";
-                            string OLD_sSaveAsFaceData = "";
+                            string sPhotoPath = @"";
+                            string sThumbnailPath = "";
+                            string sFacePath = "";
 
                             // get dir and file separately
                             System.IO.FileInfo fileInfo = new FileInfo(sSaveAs);
@@ -191,35 +181,35 @@ namespace RallaDor
                             // "a_A1_Main.b.jpg". A name with no dot makes Substring throw, which
                             // the catch below logs.
                             sSaveAsPhoto = rootFile.Substring(0, rootFile.IndexOf(".")) + "_" + TxtImageTag.Text.Trim() + "_Main" + rootFile.Substring(rootFile.IndexOf("."));
-                            OLD_sSaveAsPhoto = sSaveAs.Replace(rootFile, sSaveAsPhoto);
+                            sPhotoPath = sSaveAs.Replace(rootFile, sSaveAsPhoto);
                             // make diff filesname per type of image
-                            sSaveAsFface = rootFile.Substring(0, rootFile.IndexOf(".")) + "_" + TxtImageTag.Text.Trim() + "_Face" + rootFile.Substring(rootFile.IndexOf("."));
-                            OLD_sSaveAsFaceData = sSaveAs.Replace(rootFile, sSaveAsFface);
+                            sSaveAsFace = rootFile.Substring(0, rootFile.IndexOf(".")) + "_" + TxtImageTag.Text.Trim() + "_Face" + rootFile.Substring(rootFile.IndexOf("."));
+                            sFacePath = sSaveAs.Replace(rootFile, sSaveAsFace);
 
                             // make diff filesname per type of image
                             sSaveAsTnail = rootFile.Substring(0, rootFile.IndexOf(".")) + "_" + TxtImageTag.Text.Trim() + "_Tnail" + rootFile.Substring(rootFile.IndexOf("."));
-                            OLD_sSaveAsThumbnail = sSaveAs.Replace(rootFile, sSaveAsTnail);
+                            sThumbnailPath = sSaveAs.Replace(rootFile, sSaveAsTnail);
 
                             // only write to file of its length is valid
                             if (photoBytesRv.Length > 2)
                             {
-                                clsLogs.Write2Debuglog("Saving Image: " + OLD_sSaveAsPhoto);
-                                if(System.IO.File.Exists(OLD_sSaveAsPhoto)) { System.IO.File.Delete(OLD_sSaveAsPhoto); }
-                                System.IO.File.WriteAllBytes(OLD_sSaveAsPhoto, photoBytesRv);
+                                clsLogs.Write2Debuglog("Saving Image: " + sPhotoPath);
+                                if(System.IO.File.Exists(sPhotoPath)) { System.IO.File.Delete(sPhotoPath); }
+                                System.IO.File.WriteAllBytes(sPhotoPath, photoBytesRv);
                             }
                             // only write to file of its length is valid
                             if (imgFaceBytesRv.Length > 2)
                             {
-                                clsLogs.Write2Debuglog("Saving Image: " + OLD_sSaveAsFaceData);
-                                if (System.IO.File.Exists(OLD_sSaveAsFaceData)) { System.IO.File.Delete(OLD_sSaveAsFaceData); }
-                                System.IO.File.WriteAllBytes(OLD_sSaveAsFaceData, imgFaceBytesRv);
+                                clsLogs.Write2Debuglog("Saving Image: " + sFacePath);
+                                if (System.IO.File.Exists(sFacePath)) { System.IO.File.Delete(sFacePath); }
+                                System.IO.File.WriteAllBytes(sFacePath, imgFaceBytesRv);
                             }
                             // only write to file of its length is valid
                             if (thumbnailBytesRv.Length > 2)
                             {
-                                clsLogs.Write2Debuglog("Saving Image: " + OLD_sSaveAsThumbnail);
-                                if (System.IO.File.Exists(OLD_sSaveAsThumbnail)) { System.IO.File.Delete(OLD_sSaveAsThumbnail); }
-                                System.IO.File.WriteAllBytes(OLD_sSaveAsThumbnail, thumbnailBytesRv);
+                                clsLogs.Write2Debuglog("Saving Image: " + sThumbnailPath);
+                                if (System.IO.File.Exists(sThumbnailPath)) { System.IO.File.Delete(sThumbnailPath); }
+                                System.IO.File.WriteAllBytes(sThumbnailPath, thumbnailBytesRv);
                             }
                         }
                     }
@@ -251,7 +241,7 @@ namespace RallaDor
         private string GetImageProperties(Image image)
         {
             StringBuilder result = new StringBuilder("");
-            System.Text.ASCIIEncoding Encpdg = new System.Text.ASCIIEncoding();
+            System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
             PropertyItem[] propertyItems = image.PropertyItems;
 
             foreach (PropertyItem item in propertyItems)
@@ -261,7 +251,7 @@ namespace RallaDor
                 if (!string.IsNullOrEmpty(item.Value.ToString()))
                 {
                     // should be converted to string since its in ASCII format.
-                    s = Encpdg.GetString(item.Value);
+                    s = asciiEncoding.GetString(item.Value);
                 }
                 result.Append("id    : " + item.Id.ToString());
                 result.Append(",type  : " + item.Type.ToString());
@@ -274,13 +264,13 @@ namespace RallaDor
 
         private void CmdTest_Click(object sender, EventArgs e)
         {
-            TEST4();
+            TestQrCode();
         }
         /// <summary>
         /// Makes a QR code from fixed test input, shows it, saves it as a PNG and puts its encoded
         /// text in the rich text box.
         /// </summary>
-        private void TEST4()
+        private void TestQrCode()
         {
             RtbHexData.Clear();
             ClsQrCodeInput instQrIn = new ClsQrCodeInput();
@@ -307,9 +297,8 @@ namespace RallaDor
             // cleared.
             if (instQrOutput.QrcodeGenerated)
             {
-                byte[] bQrCodeDataByteArray = instQrOutput.QrCodeDataByteArray;
                 string sQrCodeDataText = instQrOutput.QrCodeDataText;
-                Byte[] bytes = bQrCodeDataByteArray;
+                Byte[] bytes = instQrOutput.QrCodeDataByteArray;
                 using (var ms = new MemoryStream(bytes))
                 {
                     ms.Position = 0;
@@ -319,13 +308,13 @@ namespace RallaDor
                     pictureBoxQrCode.Image = img2;
                 }
                 string filename = @"Qrcodetest.png";
-                string accountIdSetting = @"D:\del\Qr";
+                string qrFolder = @"D:\del\Qr";
                 string fullpath = filename;
                 // If that folder does not exist, the file is written relative to the process's
                 // current working directory.
-                if (System.IO.Directory.Exists(accountIdSetting))
+                if (System.IO.Directory.Exists(qrFolder))
                 {
-                    fullpath = accountIdSetting + "\\" + filename;
+                    fullpath = qrFolder + "\\" + filename;
                 }
                 if (System.IO.File.Exists(fullpath))
                 {
