@@ -429,7 +429,7 @@ public class clsDBMain
                     AddParameter(cmd, "@sCardNo", spaycode);
                     AddParameter(cmd, "@pPhotograph", blob);
                     cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                    var loginresult = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Dispose();
                 }
                 catch (Exception ex1)
@@ -723,7 +723,7 @@ public class clsDBMain
     }
     public string RunStringSqlExecuteScalar(string sSql)
     {
-        string iRetVal = "";
+        string sRetVal = "";
         if (sSql.Trim().Length > 0)
         {
             _sLastErr = "";
@@ -738,7 +738,7 @@ public class clsDBMain
                     try
                     {
                         clsLogs.Write2Debuglog(sSql);
-                        iRetVal = (string)cmd.ExecuteScalar();
+                        sRetVal = (string)cmd.ExecuteScalar();
                     }
                     catch (Exception ex1)
                     {
@@ -763,11 +763,11 @@ public class clsDBMain
         {
             _sLastErr = "Query String not specified/blank";
         }
-        return iRetVal;
+        return sRetVal;
     }
     public System.Data.DataTable dtselect(string sSql)
     {
-        System.Data.DataTable iRetVal = new System.Data.DataTable();
+        System.Data.DataTable dtRetVal = new System.Data.DataTable();
         if (sSql.Trim().Length > 0)
         {
             _sLastErr = "";
@@ -784,7 +784,7 @@ public class clsDBMain
                         System.Data.IDataReader reader = cmd.ExecuteReader();
                         if (reader != null)
                         {
-                            iRetVal.Load(reader);
+                            dtRetVal.Load(reader);
                             reader.Close();
                         }//if (reader != null)
                     }
@@ -811,7 +811,7 @@ public class clsDBMain
         {
             _sLastErr = "Query String not specified/blank";
         }
-        return iRetVal;
+        return dtRetVal;
     }
 
     public DataTable RunSqlStoredProcedureDt(string sSql, string plantcode, string unitcode)

@@ -51,16 +51,15 @@ internal class clsEndn : IDisposable
             {
                 try
                 {
-                    byte[] IV2 = new byte[15];
                     AES.Key = Encoding.ASCII.GetBytes(pass);
                     AES.Mode = CipherMode.ECB;
-                    var encrypt = AES.CreateEncryptor();
-                    byte[] xXml = new byte[input.Length];
+                    var encryptor = AES.CreateEncryptor();
+                    byte[] inputBytes = new byte[input.Length];
                     for (int ii = 0; ii < input.Length; ii++)
                     {
-                        xXml[ii] = (byte)VbU.Asc(input.Substring(ii, 1));
+                        inputBytes[ii] = (byte)VbU.Asc(input.Substring(ii, 1));
                     }
-                    retval = encrypt.TransformFinalBlock(xXml, 0, xXml.Length);
+                    retval = encryptor.TransformFinalBlock(inputBytes, 0, inputBytes.Length);
                 }
                 catch (Exception ex)
                 {
@@ -91,11 +90,10 @@ internal class clsEndn : IDisposable
                     {
                         try
                         {
-                            byte[] IV2 = new byte[15];
                             AES.Key = Encoding.ASCII.GetBytes(pass);
                             AES.Mode = CipherMode.ECB;
-                            var decryt = AES.CreateDecryptor();
-                            retval = decryt.TransformFinalBlock(input, 0, input.Length);
+                            var decryptor = AES.CreateDecryptor();
+                            retval = decryptor.TransformFinalBlock(input, 0, input.Length);
                         }
                         catch (Exception ex)
                         {
