@@ -170,23 +170,23 @@ public class VbU
     {
         string sErrLoc = "";
         string sOut = "";
-        int MyInt1 = 0;
-        int MyInt2 = 0;
+        int iLow = 0;
+        int iHigh = 0;
         try
         {
             if (TwoChrs.Length >= 2)
             {
-                if (int.TryParse(HextoDec(Mid(TwoChrs, 1, 1)), out MyInt2) == false)
+                if (int.TryParse(HextoDec(Mid(TwoChrs, 1, 1)), out iHigh) == false)
                 {
-                    MyInt2 = 0;
+                    iHigh = 0;
                 }
-                if (int.TryParse(HextoDec(Mid(TwoChrs, 2, 1)), out MyInt1) == false)
+                if (int.TryParse(HextoDec(Mid(TwoChrs, 2, 1)), out iLow) == false)
                 {
-                    MyInt1 = 0;
+                    iLow = 0;
                 }
-                MyInt2 = (MyInt2 * 16) + MyInt1; 
+                iHigh = (iHigh * 16) + iLow; 
             }
-            sOut = MyInt2.ToString().Trim();
+            sOut = iHigh.ToString().Trim();
         }
         catch (Exception ex)
         {
@@ -342,27 +342,27 @@ public class VbU
     }
     public static byte[] HexStringToByteArray(string strRawData)
     {
-        byte[] pRetCode = null;
+        byte[] bRetAry = null;
         string sErrLoc = "";
 
         int iCnt;
         int iNoOfChrs;
-        int iStart;
+        int iOut;
         try
         {
             iNoOfChrs = VbU.Len(strRawData);
-            pRetCode = new byte[iNoOfChrs / 2];
-            iStart = 0;
+            bRetAry = new byte[iNoOfChrs / 2];
+            iOut = 0;
             for (iCnt = 1; iCnt < iNoOfChrs; iCnt += 2)
             {
-                pRetCode[iStart] = (byte)VbU.CShort(VbU.Hex_Decimal(VbU.Mid(strRawData, iCnt, 2)));
-                iStart++;
+                bRetAry[iOut] = (byte)VbU.CShort(VbU.Hex_Decimal(VbU.Mid(strRawData, iCnt, 2)));
+                iOut++;
             }
         }
         catch (Exception ex)
         {
             sErrLoc = ex.Message.ToString();
         }
-        return pRetCode;
+        return bRetAry;
     }
 }

@@ -162,8 +162,8 @@ namespace RallaDor
         public static string HextoDec(string OneChr)
         {
             sErr = "";
-            short A;
-            string Y = "";
+            short iDigit;
+            string sretstr = "";
             try
             {
                 switch (OneChr)
@@ -171,81 +171,81 @@ namespace RallaDor
 
                     case "a":
 
-                        A = 10;
+                        iDigit = 10;
 
                         break;
 
                     case "A":
 
-                        A = 10;
+                        iDigit = 10;
 
 
                         break;
 
                     case "b":
 
-                        A = 11;
+                        iDigit = 11;
 
 
                         break;
 
                     case "B":
 
-                        A = 11;
+                        iDigit = 11;
 
                         break;
 
                     case "c":
 
-                        A = 12;
+                        iDigit = 12;
 
                         break;
 
                     case "C":
 
-                        A = 12;
+                        iDigit = 12;
 
                         break;
 
                     case "d":
 
-                        A = 13;
+                        iDigit = 13;
 
                         break;
 
                     case "D":
 
-                        A = 13;
+                        iDigit = 13;
 
                         break;
 
                     case "e":
 
-                        A = 14;
+                        iDigit = 14;
 
                         break;
 
                     case "E":
 
-                        A = 14;
+                        iDigit = 14;
 
                         break;
 
                     case "f":
-                        A = 15;
+                        iDigit = 15;
 
                         break;
 
                     case "F":
 
-                        A = 15;
+                        iDigit = 15;
 
                         break;
 
                     default:
-                        if (!Int16.TryParse(OneChr, out A))
+                        if (!Int16.TryParse(OneChr, out iDigit))
                         {
-                            A = 0;
+                            iDigit = 0;
                         }
 
 
@@ -255,7 +255,7 @@ namespace RallaDor
 
                 }
 
-                Y = A.ToString().Trim();
+                sretstr = iDigit.ToString().Trim();
 
             }
             catch (Exception ex)
@@ -263,7 +263,7 @@ namespace RallaDor
                 sErr = ex.Message.ToString();
             }
 
-            return Y;
+            return sretstr;
         }
 
 
@@ -272,29 +272,29 @@ namespace RallaDor
         public static string HexDecimal(string TwoChrs)
         {
             sErr = "";
-            string Z = "";
-            int B = 0;
-            int A = 0;
+            string sretstr = "";
+            int iLow = 0;
+            int iHigh = 0;
             try
             {
                 if (TwoChrs.Length >= 2)
                 {
-                    if (!int.TryParse(HextoDec(Mid(TwoChrs, 1, 1)), out A))
+                    if (!int.TryParse(HextoDec(Mid(TwoChrs, 1, 1)), out iHigh))
                     {
-                        A = 0;
+                        iHigh = 0;
                     }
 
-                    if (!int.TryParse(HextoDec(Mid(TwoChrs, 2, 1)), out B))
+                    if (!int.TryParse(HextoDec(Mid(TwoChrs, 2, 1)), out iLow))
                     {
-                        B = 0;
+                        iLow = 0;
                     }
 
 
 
-                    A = (A * 16) + B;
+                    iHigh = (iHigh * 16) + iLow;
 
                 }
-                Z = A.ToString().Trim();
+                sretstr = iHigh.ToString().Trim();
 
             }
             catch (Exception ex)
@@ -302,7 +302,7 @@ namespace RallaDor
                 sErr = ex.Message.ToString();
             }
 
-            return Z;
+            return sretstr;
         }
 
         //////////////// Convert hexString toAscii ///
@@ -336,44 +336,44 @@ namespace RallaDor
 
         public static int CInt(string OneChr)
         {
-            int A;
+            int iRetval;
             sErr = "";
             try
             {
-                if (!int.TryParse(OneChr, out A))
+                if (!int.TryParse(OneChr, out iRetval))
                 {
-                    A = 0;
+                    iRetval = 0;
                 }
 
             }
             catch (Exception ex)
             {
                 sErr = ex.Message.ToString();
-                A = 0;
+                iRetval = 0;
             }
 
-            return A;
+            return iRetval;
         }
 
         public static short CShort(string OneChr)
         {
-            short A;
+            short iRetval;
             sErr = "";
             try
             {
-                if (!short.TryParse(OneChr, out A))
+                if (!short.TryParse(OneChr, out iRetval))
                 {
-                    A = 0;
+                    iRetval = 0;
                 }
 
             }
             catch (Exception ex)
             {
                 sErr = ex.Message.ToString();
-                A = 0;
+                iRetval = 0;
             }
 
-            return A;
+            return iRetval;
         }
 
         /////////////////// New funtions //////
@@ -503,7 +503,7 @@ namespace RallaDor
         }
         public static Byte[] HexStringToByteArray(string strRawData)
         {
-            Byte[] bRetStr = null;
+            Byte[] bRetAry = null;
             sErr = "";
             int ix = 0;
             int iLgth = 0;
@@ -512,12 +512,12 @@ namespace RallaDor
             {
 
                 iLgth = Len(strRawData);
-                bRetStr = new Byte[iLgth / 2];
+                bRetAry = new Byte[iLgth / 2];
                 j = 0;
                 for (ix = 1; ix < iLgth; ix += 2)
                 {
 
-                    bRetStr[j] = (Byte)CShort(HexDecimal(Mid(strRawData, ix, 2)));
+                    bRetAry[j] = (Byte)CShort(HexDecimal(Mid(strRawData, ix, 2)));
                     j++;
                 }
 
@@ -528,7 +528,7 @@ namespace RallaDor
 
             }
 
-            return bRetStr;
+            return bRetAry;
         }
 
     }
