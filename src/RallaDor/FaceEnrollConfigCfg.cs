@@ -41,9 +41,9 @@ namespace RallaDor
 
         public string GetJsonFileWithPath()
         {
-            string PathFilename = "fesettings.json";
-            string folderName = GetSrvceAppDataPath() + "\\" + PathFilename;
-            return folderName;
+            string FileName = "fesettings.json";
+            string FileWthPath = GetSrvceAppDataPath() + "\\" + FileName;
+            return FileWthPath;
         }
 
         private string GetSrvceAppDataPath()
@@ -55,14 +55,14 @@ namespace RallaDor
 
         private string GetSrvcePath()
         {
-            string FullFile_srvrName = AppDomain.CurrentDomain.BaseDirectory.ToString();
+            string SrvcePath = AppDomain.CurrentDomain.BaseDirectory.ToString();
             // Strips one trailing backslash so that joining with "\\" does not double it. For
             // example, C:\svc\ becomes C:\svc.
-            if (FullFile_srvrName.Substring(FullFile_srvrName.Length - 1, 1) == "\\")
+            if (SrvcePath.Substring(SrvcePath.Length - 1, 1) == "\\")
             {
-                FullFile_srvrName = FullFile_srvrName.Substring(0, FullFile_srvrName.Length - 1);
+                SrvcePath = SrvcePath.Substring(0, SrvcePath.Length - 1);
             }
-            return FullFile_srvrName;
+            return SrvcePath;
         }
 
         public void CreateSettingJsonFile()

@@ -22,9 +22,9 @@ namespace RallaDor
             try
             {
                 oDbConfig = new clsConfigDb(1);
-                txtDSN.Text = (oDbConfig.DSN);
-                txtUser.Text = (oDbConfig.UID);
-                txtPassword.Text = (oDbConfig.PWD);
+                txtDSN.Text = oDbConfig.DSN;
+                txtUser.Text = oDbConfig.UID;
+                txtPassword.Text = oDbConfig.PWD;
 
                 // The database type comes from Global.licdbtype rather than the saved settings.
                 // Only the matching radio button stays enabled, so the user cannot switch type.
@@ -39,7 +39,7 @@ namespace RallaDor
                 }
                 else
                 {
-                    rdoSqlServer.Checked = true; ;
+                    rdoSqlServer.Checked = true;
                     rdoSqlServer.Enabled = true;
                     rdoOracle.Checked = false;
                     rdoOracle.Enabled = false;
@@ -53,8 +53,8 @@ namespace RallaDor
                 }
                 else
                 {
-                    txtDSN.Height = (txtUser.Height);
-                    txtDSN.Width = (txtUser.Width);
+                    txtDSN.Height = txtUser.Height;
+                    txtDSN.Width = txtUser.Width;
                     txtDSN.Multiline = false;
                 }
 
@@ -91,12 +91,12 @@ namespace RallaDor
                 {
                     if (rdoSqlServer.Checked)
                     {
-                        txtDSN.Text = (oDbConfig.DefaultOledbConnectionStringSQL());
+                        txtDSN.Text = oDbConfig.DefaultOledbConnectionStringSQL();
                     }
 
                     if (rdoOracle.Checked)
                     {
-                        txtDSN.Text = (oDbConfig.DefaultOledbConnectionStringORA());
+                        txtDSN.Text = oDbConfig.DefaultOledbConnectionStringORA();
                     }
                 }
             }
@@ -113,17 +113,17 @@ namespace RallaDor
 
             // The DSN and the user are trimmed before saving; the password is saved as typed, as
             // the connection test uses it.
-            oDbConfig.DSN = (txtDSN.Text.Trim());
-            oDbConfig.UID = (txtUser.Text.Trim());
-            oDbConfig.PWD = (txtPassword.Text);
+            oDbConfig.DSN = txtDSN.Text.Trim();
+            oDbConfig.UID = txtUser.Text.Trim();
+            oDbConfig.PWD = txtPassword.Text;
             // DBTYPE is saved as "O" for Oracle and "S" for SQL Server.
             if (rdoOracle.Checked)
             {
-                oDbConfig.DBTYPE = ("O");
+                oDbConfig.DBTYPE = "O";
             }
             else
             {
-                oDbConfig.DBTYPE = ("S");
+                oDbConfig.DBTYPE = "S";
             }
 
             oDbConfig.Save();
@@ -157,36 +157,36 @@ namespace RallaDor
             clsDsnInfo DSNinfo = new clsDsnInfo();
             try
             {
-                DSNinfo.DBTYPE = ("S");
+                DSNinfo.DBTYPE = "S";
                 if (rdoOracle.Checked)
                 {
-                    DSNinfo.DBTYPE = ("O");
+                    DSNinfo.DBTYPE = "O";
                 }
-                DSNinfo.DSN = (txtDSN.Text.Trim());
-                DSNinfo.UID = (txtUser.Text.Trim());
-                DSNinfo.PWD = (txtPassword.Text);
-                DSNinfo.UseOledbConection = (oDbConfig.UseOledbConection);
+                DSNinfo.DSN = txtDSN.Text.Trim();
+                DSNinfo.UID = txtUser.Text.Trim();
+                DSNinfo.PWD = txtPassword.Text;
+                DSNinfo.UseOledbConection = oDbConfig.UseOledbConection;
                 if (DSNinfo.IsDSNinfoOK())
                 {
                     RallaDor.clsDBMain DBMain = new RallaDor.clsDBMain(DSNinfo);
                     if (DBMain.TestDbConnection())
                     {
-                        Sconnectok = ("Connection Successful !!");
+                        Sconnectok = "Connection Successful !!";
                     }
                     else
                     {
-                        Sconnectmsg = (DBMain.LastError);
+                        Sconnectmsg = DBMain.LastError;
                     }
                     DBMain = null;
                 }
                 else
                 {
-                    Sconnectmsg = ("ERROR: Invalid Database configuration or Not Specified.");
+                    Sconnectmsg = "ERROR: Invalid Database configuration or Not Specified.";
                 }
             }
             catch (Exception ex1)
             {
-                Sconnectmsg = ("ERROR:" + ex1.Message.ToString());
+                Sconnectmsg = "ERROR:" + ex1.Message.ToString();
             }
 
             // A success message takes precedence. Otherwise the captured error text is shown, or a
@@ -199,7 +199,7 @@ namespace RallaDor
             {
                 if (string.IsNullOrEmpty(Sconnectmsg))
                 {
-                    Sconnectmsg = ("Error Connecting Database, please check connection string.");
+                    Sconnectmsg = "Error Connecting Database, please check connection string.";
                 }
                 MessageBox.Show(Sconnectmsg, "SAVIOR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -126,7 +126,7 @@ namespace RallaDor
             {
                 txtFeedback.Text = "";
                 string sResult = "";
-                string sL2Err = "";
+                string sLookupErr = "";
                 sErr = "";
                 // The current form values are saved before the lookup, so Test also persists them,
                 // and a save error skips the lookup.
@@ -137,7 +137,7 @@ namespace RallaDor
                     try
                     {
                         sResult = oGoogleUtil.GetAddressFromGeoCode(this.txtLatitute.Text.ToString().Trim(), this.txtLongitute.Text.ToString().Trim());
-                        sL2Err = oGoogleUtil.LastError.ToString();
+                        sLookupErr = oGoogleUtil.LastError.ToString();
                     }
                     catch (Exception exp)
                     {
@@ -151,7 +151,7 @@ namespace RallaDor
                 // When no address comes back, the lookup's last error is shown instead.
                 if (string.IsNullOrEmpty(sResult) == true) 
                 { 
-                    sResult = sL2Err;
+                    sResult = sLookupErr;
                 }
                 // Assigning Text in code ignores MaxLength, so the cut is made here: a
                 // 350-character reply shows its first 200.
